@@ -92,5 +92,39 @@ namespace Test
                 FUND3   10
             ");
         }
+
+        [Test]
+        public void SellSplitsLikeBuyWithWeightingsUsedAsTheyAre()
+        {
+            Trade trade = new Trade() { Investment = new Investment() { Symbol = "IBM" }, Type = TradeType.Sell, FilledQuantity = 33 };
+
+            Funds funds = new Funds()
+            {
+                new Fund() { Name = "FUND1", RelativeWeighting = .5M},
+                new Fund() { Name = "FUND2", RelativeWeighting = .3M}
+            };
+
+            Allocations allocs = new FundAllocationCalculator(funds).CreateAllocationsForTrade(trade);
+
+            Assert.AreEqual(16.5M, allocs["FUND1"].Quantity);
+            Assert.AreEqual(9.9M, allocs["FUND2"].Quantity);
+        }
+
+        [Test]
+        public void FundsRefusesASecondFundWithTheSameName()
+        {
+            Funds funds = new Funds() { new Fund() { Name = "FUND1", RelativeWeighting = .5M} };
+
+            Assert.Throws<ArgumentException>(() => funds.Add(new Fund() { Name = "FUND1", RelativeWeighting = .5M}));
+        }
+
+        [Test]
+        public void AllocationsKeepsAnAllocationWithNoFund()
+        {
+            Allocations allocs = new Allocations() { new Allocation() { Quantity = 5 } };
+
+            Assert.AreEqual(1, allocs.Count);
+            Assert.AreEqual(5, allocs[0].Quantity);
+        }
     }
 }
