@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 
 namespace BusinessLibrary
 {
-    public class Allocations : System.Collections.ObjectModel.KeyedCollection<string, Allocation>
+    public class Allocations : KeyedCollection<string, Allocation>
     {
         protected override string GetKeyForItem(Allocation item)
         {

@@ -17,7 +17,7 @@ namespace Test
             Regex regex = new Regex(@"^(\w+)\s+(-?\d+)$");
             // Splitting on Environment.NewLine assumes the verbatim table's line endings match the
             // platform's; otherwise the whole table arrives as one line and fails the regex match.
-            string[] fundExpectations = System.Text.RegularExpressions.Regex.Split(matchLinesOneString, System.Environment.NewLine);
+            string[] fundExpectations = Regex.Split(matchLinesOneString, Environment.NewLine);
             foreach(string lineOriginal in fundExpectations)
             {
                 string line = lineOriginal.Trim();
