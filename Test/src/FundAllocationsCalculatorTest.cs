@@ -37,11 +37,11 @@ namespace Test
                 // 75 parses as 75M.
                 decimal quantity = Convert.ToDecimal(m.Groups[2].Value);
 
-                Allocation fundUnderTest = allocs[fundName];
+                Allocation allocationUnderTest = allocs[fundName];
 
-                Assert.IsNotNull(fundUnderTest, "No allocation for " + fundName);
-                Assert.AreEqual(fundName, fundUnderTest.Fund.Name);
-                Assert.AreEqual(quantity, fundUnderTest.Quantity);
+                Assert.IsNotNull(allocationUnderTest, "No allocation for " + fundName);
+                Assert.AreEqual(fundName, allocationUnderTest.Fund.Name);
+                Assert.AreEqual(quantity, allocationUnderTest.Quantity);
             }
         }
     }
